@@ -33,13 +33,11 @@ public class GoogleIOSUtils : MonoBehaviour {
 		}
 	}
 
-	internal bool ReportScore(int scores)
+	internal void ReportScore(int scores, System.Action<bool> reported)
 	{
-		bool result = false;
 		Social.ReportScore (scores, leaderboardId, (bool success) => {
-			result = success;
+			reported (success);
 		});
-		return result;
 	}
 
 	public void ShowLeaderboard ()
@@ -53,11 +51,13 @@ public class GoogleIOSUtils : MonoBehaviour {
 			Social.localUser.Authenticate ((bool success) =>
 			{
 				if (success)	
+				{
 					Debug.Log ("login success");
+					Social.ShowLeaderboardUI ();
+				}
 				else
 					Debug.Log ("login failed");
 			});
-			Social.ShowLeaderboardUI ();
 		}		
 	}
 
@@ -85,5 +85,10 @@ public class GoogleIOSUtils : MonoBehaviour {
 	public void HideAD ()
 	{
 		bannerView.Hide ();
+	}
+
+	void OnDestroy ()
+	{
+		bannerView.Destroy ();
 	}
 }

@@ -16,6 +16,7 @@ namespace GoogleMobileAds.Api
 		public void LoadAd (AdRequest request) => Debug.Log ("banner " + adUnitId + " loaded");
 		public void Show () => Debug.Log ("banner " + adUnitId + " shown");
 		public void Hide () => Debug.Log ("banner " + adUnitId + " hidden");
+		public void Destroy () { }
 	}
 }
 

@@ -37,7 +37,9 @@ public class StartScreenTests {
 	public void PlayerSignsInReportsAndSeesLeaderboard ()
 	{
 		Assert.Contains ("login success", Run ("login"));
-		Assert.True (GoogleIOSUtils.instance.ReportScore (120));
+		bool reported = false;
+		GoogleIOSUtils.instance.ReportScore (120, success => reported = success);
+		Assert.True (reported);
 		Assert.Contains ("leaderboard shown", Run ("leaderboard", "ShowLeaderboard"));
 	}
 
