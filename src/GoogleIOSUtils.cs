@@ -33,9 +33,9 @@ public class GoogleIOSUtils : MonoBehaviour {
 		}
 	}
 
-	internal void ReportScore(int scores, System.Action<bool> reported)
+	internal void ReportScore(int score, System.Action<bool> reported)
 	{
-		Social.ReportScore (scores, leaderboardId, (bool success) => {
+		Social.ReportScore (score, leaderboardId, (bool success) => {
 			reported (success);
 		});
 	}
