@@ -35,9 +35,7 @@ public class GoogleIOSUtils : MonoBehaviour {
 
 	internal void ReportScore(int score, System.Action<bool> reported)
 	{
-		Social.ReportScore (score, leaderboardId, (bool success) => {
-			reported (success);
-		});
+		Social.ReportScore (score, leaderboardId, reported);
 	}
 
 	public void ShowLeaderboard ()
